@@ -33,11 +33,11 @@ public class Levelcomplete: MonoBehaviour {
 		
 		if(startapp.frommenuscene == true){
 			UnlockAchivement ();
-			Loadleaderboard();
 		} 
 
 		Lvlcomplete.enabled = true ;
 		fromgame = false;
+		fromlvlfail = false;
 		print(PlayerPrefs.GetInt(GameEnum.TotalCoins));
 		mee=this;
 		blkbgs = Blackbg.GetComponent<AlphaScript>();
@@ -132,6 +132,9 @@ public class Levelcomplete: MonoBehaviour {
 
 		TotalAllCoins = PlayerPrefs.GetInt(GameEnum.TotalAllCoins)+ totalcoins;
 		PlayerPrefs.SetInt(GameEnum.TotalAllCoins, TotalAllCoins);
+		if(startapp.frommenuscene == true){
+			Loadleaderboard();
+		}
 
 
 		if(Parking.mee.nextlvl ==true){

@@ -426,7 +426,7 @@ public class Menu : MonoBehaviour
 			Menurate2500.SetActive (true);
 		}
 		// The gift box is shown if any of the four tasks is still "false". Giftboxin opens the
-		// page only when all four are "false".
+		// page on the same rule.
 		if (PlayerPrefs.GetString (GameEnum.FBShare) == "false" || PlayerPrefs.GetString (GameEnum.Youtube) == "false"
 		    || PlayerPrefs.GetString (GameEnum.Googlepluse) == "false" || PlayerPrefs.GetString (GameEnum.GDown) == "false") {
 			GiftBoxfade.AlphaValue = 1F;
@@ -544,12 +544,11 @@ public class Menu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens only when all four task flags are "false". Once any task is done the page no longer
-	/// opens, even though MenuIn still shows the button.
+	/// Opens while any of the four task flags is still "false", the rule MenuIn shows the button by.
 	/// </summary>
 	public void Giftboxin(){
-		if (PlayerPrefs.GetString (GameEnum.FBShare) == "false" && PlayerPrefs.GetString (GameEnum.Youtube) == "false"
-			&& PlayerPrefs.GetString (GameEnum.Googlepluse) == "false" && PlayerPrefs.GetString (GameEnum.GDown) == "false") {
+		if (PlayerPrefs.GetString (GameEnum.FBShare) == "false" || PlayerPrefs.GetString (GameEnum.Youtube) == "false"
+			|| PlayerPrefs.GetString (GameEnum.Googlepluse) == "false" || PlayerPrefs.GetString (GameEnum.GDown) == "false") {
 			// Either page may be the source. Both from-flags are set accordingly so Giftboxout
 			// restores the right one.
 			if (MenuPageActive || Upgradeactive) {
