@@ -126,12 +126,12 @@ public class Levelcomplete: MonoBehaviour {
 		// The saved amount is read back from the label text. If that text is not a plain integer,
 		// TryParse yields 0 and no coins are added.
 		int.TryParse(TotalCoinlabel.text,out totalcoins);
+		TotalAllCoins = PlayerPrefs.GetInt(GameEnum.TotalAllCoins)+ totalcoins;
+		PlayerPrefs.SetInt(GameEnum.TotalAllCoins, TotalAllCoins);
 
 		totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ totalcoins;
 		PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 
-		TotalAllCoins = PlayerPrefs.GetInt(GameEnum.TotalAllCoins)+ totalcoins;
-		PlayerPrefs.SetInt(GameEnum.TotalAllCoins, TotalAllCoins);
 		if(startapp.frommenuscene == true){
 			Loadleaderboard();
 		}

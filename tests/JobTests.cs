@@ -331,8 +331,8 @@ public class JobTests : GameTest
 		Assert.Contains("Play Games: unlock achievement AchievementIDs0", Log);
 		Assert.DoesNotContain("AchievementIDs1", Log);
 		Assert.Equal(920, PlayerPrefs.GetInt(GameEnum.TotalCoins));
-		Assert.Equal(920, PlayerPrefs.GetInt(GameEnum.TotalAllCoins));
-		Assert.Contains("Play Games: submit score 920 to LeaderboardID", Log);
+		Assert.Equal(420, PlayerPrefs.GetInt(GameEnum.TotalAllCoins));
+		Assert.Contains("Play Games: submit score 420 to LeaderboardID", Log);
 		Assert.Contains("Ads: actions for LEVELCOMPLETE_page", Log);
 		Assert.Equal(0.95f, Alpha(panel.Blackbg));
 	}

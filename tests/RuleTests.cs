@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules, branches and error paths that the jobs rest on, and the three mended slips.</summary>
+/// <summary>The rules, branches and error paths that the jobs rest on, and the mended slips.</summary>
 public class RuleTests : GameTest
 {
 	[Fact]
@@ -142,6 +142,22 @@ public class RuleTests : GameTest
 		Assert.Equal("Menu", Engine.SceneName);
 		Assert.True(menu.MenuPageActive);
 		Assert.False(menu.Upgradeactive);
+	}
+
+	[Fact]
+	public void A_second_won_level_adds_only_its_own_coins_to_the_all_time_total()
+	{
+		Launch();
+		PlayerPrefs.SetInt(GameEnum.menucount, 12);
+		for (int level = 1; level <= 2; level++)
+		{
+			ToLevel();
+			Type("Parking.nextlvl=true", "Parking.Countdowntime=20", "show Levelcomplete", "Levelcomplete.GoToHome");
+		}
+		Assert.Equal(400, PlayerPrefs.GetInt(GameEnum.TotalCoins));
+		Assert.Equal(400, PlayerPrefs.GetInt(GameEnum.TotalAllCoins));
+		Assert.Contains("Play Games: submit score 200 to LeaderboardID", Log);
+		Assert.Contains("Play Games: submit score 400 to LeaderboardID", Log);
 	}
 
 	[Fact]
