@@ -136,8 +136,8 @@ public class ImageSpriteChange : MonoBehaviour {
 	public void callButtonAnim(GameObject obj){
 		
 		scaleValue = obj.transform.localScale;
-		// Adds 0.055 to x and y, and also adds the current z to itself, doubling z for the pop.
-		newScaleValue = scaleValue + new Vector3(0.055f,0.055f,obj.transform.localScale.z);
+		// Adds 0.055 to x and y; z stays as it is.
+		newScaleValue = scaleValue + new Vector3(0.055f,0.055f,0f);
 		iTween.ScaleTo(obj, iTween.Hash("scale", newScaleValue , "time",0.1f   , "easetype", iTween.EaseType.easeOutBack));
 		// Returns to the stored scale after 0.05 s, partway through the 0.1 s grow tween.
 		iTween.ScaleTo(obj, iTween.Hash("scale", scaleValue , "time",0.1f  ,"delay",0.05f , "easetype", iTween.EaseType.linear));
@@ -363,7 +363,7 @@ public class ImageSpriteChange : MonoBehaviour {
 			
 			// Buying needs an explicit "false" flag and enough coins. For example, 12000 coins and
 			// a price of 5000 leave 7000, which is shown and saved.
-			if(z==upgradecount&&Carprice[upgradecount]<=totalcoins&&PlayerPrefs.GetString("Unlockcar"+(z+1))=="false"){
+			else if(z==upgradecount&&Carprice[upgradecount]<=totalcoins&&PlayerPrefs.GetString("Unlockcar"+(z+1))=="false"){
 				print(PlayerPrefs.GetString("Unlockcar"+(z+1)));
 				PlayerPrefs.SetString("Unlockcar"+(z+1),"true");
 				
@@ -432,18 +432,18 @@ public class ImageSpriteChange : MonoBehaviour {
 	}
 	
 	public void Facebookshare(){
-		if(PlayerPrefs.GetString(GameEnum.FBShare)=="false"){
+		if(PlayerPrefs.GetString(GameEnum.FBShare)=="false" && !IsInvoking("fbsharestart")){
 			GameConfigs2015.share();
 			callButtonAnim(fbshare.gameObject);
-			// The coin reward is granted 1 s later, whatever the share call returned. The "false"
-			// check blocks repeat rewards only after the flag becomes "true", and a missing key
-			// never passes it.
+			// The coin reward is granted 1 s later, whatever the share call returned. Until then
+			// IsInvoking blocks a second tap; after it the "true" flag does, and a missing key
+			// never passes the check.
 			Invoke("fbsharestart",1);
 		}
 	}
 	
 	public void Youtubesub(){
-		if(PlayerPrefs.GetString(GameEnum.Youtube)=="false"){
+		if(PlayerPrefs.GetString(GameEnum.Youtube)=="false" && !IsInvoking("youtubestart")){
 			
 			callButtonAnim(youtube.gameObject);
 			Application.OpenURL("https://www.youtube.com/channel/YOUR_CHANNEL_ID");
@@ -452,7 +452,7 @@ public class ImageSpriteChange : MonoBehaviour {
 	}
 	
 	public void googlelike(){
-		if(PlayerPrefs.GetString(GameEnum.Googlepluse)=="false"){
+		if(PlayerPrefs.GetString(GameEnum.Googlepluse)=="false" && !IsInvoking("googlestart")){
 			PlusButtonsAPIExample.mee.CreatePlusButtons ();
 			callButtonAnim(googlepluse.gameObject);
 			Invoke("googlestart",1);
@@ -460,7 +460,7 @@ public class ImageSpriteChange : MonoBehaviour {
 	}
 	
 	public void gamedownstart(){
-		if(PlayerPrefs.GetString(GameEnum.GDown)=="false"){
+		if(PlayerPrefs.GetString(GameEnum.GDown)=="false" && !IsInvoking("gdownstart")){
 			Application.OpenURL(gameConfigs.menuAdClickLink);
 			callButtonAnim(GDownload.gameObject);
 			Invoke("gdownstart",1);

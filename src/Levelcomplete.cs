@@ -251,29 +251,33 @@ public class Levelcomplete: MonoBehaviour {
 
 
 	/// <summary>
-	/// Every unlock needs PlayGSHandler.Instance and adds a coin bonus to TotalCoins. The
-	/// coin-range checks read totalcoins as raised by earlier bonuses in this call, so their order
-	/// matters. For example, a balance of 4600 plus the level-3 bonus of 500 gives 5100, which
-	/// passes the 5000–8000 check.
+	/// Every unlock needs PlayGSHandler.Instance and adds a coin bonus to TotalCoins once: the
+	/// achievement id is then saved as a key set to 1. The coin-range checks read the saved balance
+	/// as raised by earlier bonuses in this call, so their order matters. For example, a balance of
+	/// 4600 plus the level-3 bonus of 500 gives 5100, which passes the 5000–8000 check.
 	/// </summary>
 	void UnlockAchivement(){
+		totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins);
 		if(Menu.mee.currentlevel ==3){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[0])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[0]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[0],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 500;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(totalcoins >=5000 && totalcoins <=8000){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[1])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[1]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[1],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 500;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(Menu.mee.currentlevel ==5){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[2])==0){
 					PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[2]);
+					PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[2],1);
 					totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 1000;
 					PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
@@ -281,51 +285,58 @@ public class Levelcomplete: MonoBehaviour {
 		// The speed checks stack: a saved top speed of 50 passes all three and adds 1000 + 2500 +
 		// 5000 = 8500 coins.
 		if(PlayerPrefs.GetFloat( GameEnum.TopSpeed)>= 15){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[3])==0){
 					PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[3]);
+					PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[3],1);
 					totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 1000;
 					PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(totalcoins >=10000 && totalcoins <=15000){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[4])==0){
 					PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[4]);
+					PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[4],1);
 					totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 1500;
 					PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(Menu.mee.currentlevel ==10){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[5])==0){
 					PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[5]);
+					PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[5],1);
 					totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 2000;
 					PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(PlayerPrefs.GetFloat( GameEnum.TopSpeed)>= 30){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[6])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[6]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[6],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 2500;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			
 			}
 		}
 		if(Menu.mee.currentlevel ==14){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[7])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[7]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[7],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 3000;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(totalcoins >=100000 && totalcoins <=110000){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[8])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[8]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[8],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 5000;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
 		}
 		if(PlayerPrefs.GetFloat( GameEnum.TopSpeed)>= 50){
-			if(PlayGSHandler.Instance != null){
+			if(PlayGSHandler.Instance != null && PlayerPrefs.GetInt(PlayGSHandler.Instance.AchievementIDs[9])==0){
 				PlayGSHandler.Instance.UnlockAchievement(PlayGSHandler.Instance.AchievementIDs[9]);
+				PlayerPrefs.SetInt(PlayGSHandler.Instance.AchievementIDs[9],1);
 				totalcoins = PlayerPrefs.GetInt(GameEnum.TotalCoins)+ 5000;
 				PlayerPrefs.SetInt(GameEnum.TotalCoins, totalcoins);
 			}
@@ -334,6 +345,8 @@ public class Levelcomplete: MonoBehaviour {
 
 
 	void Loadleaderboard(){
-		PlayGSHandler.Instance.SubmitScore(TotalAllCoins);
+		if(PlayGSHandler.Instance != null){
+			PlayGSHandler.Instance.SubmitScore(TotalAllCoins);
+		}
 	}
 }

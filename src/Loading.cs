@@ -26,13 +26,13 @@ public class Loading : MonoBehaviour {
 	void Done(){
 		parkdonecanvas.enabled =true;
 		waitcanvas.enabled =false;
-		iTween.ScaleFrom(donebg.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.1f, "easytype", iTween.EaseType.easeOutExpo));
-		iTween.ScaleFrom(donedots.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.1f, "easytype", iTween.EaseType.easeOutExpo));
-		iTween.ScaleFrom(donemark.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.3f, "easytype", iTween.EaseType.easeOutExpo));
+		iTween.ScaleFrom(donebg.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.1f, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.ScaleFrom(donedots.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.1f, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.ScaleFrom(donemark.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.3f, "easetype", iTween.EaseType.easeOutExpo));
 
-		iTween.ScaleTo(waitdotbg.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easytype", iTween.EaseType.easeInExpo));
-		iTween.ScaleTo(waitdots.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easytype", iTween.EaseType.easeInExpo));
-		iTween.ScaleTo(waittext.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easytype", iTween.EaseType.easeInExpo));
+		iTween.ScaleTo(waitdotbg.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easetype", iTween.EaseType.easeInExpo));
+		iTween.ScaleTo(waitdots.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easetype", iTween.EaseType.easeInExpo));
+		iTween.ScaleTo(waittext.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f,"delay", 0.01f, "easetype", iTween.EaseType.easeInExpo));
 
 		Invoke("load",0.5f);
 	}

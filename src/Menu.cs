@@ -365,7 +365,7 @@ public class Menu : MonoBehaviour
 		// The base scale is read at call time. A second call during the pop saves the enlarged
 		// scale as the new base.
 		scaleValue =  obj.transform.localScale;
-		newScaleValue = scaleValue + new Vector3(0.035f,0.035f,obj.transform.localScale.z);
+		newScaleValue = scaleValue + new Vector3(0.035f,0.035f,0f);
 		iTween.ScaleTo(obj,iTween.Hash( "scale",  newScaleValue,"time",0.1f,"easetype",iTween.EaseType.easeOutBack));
 		iTween.ScaleTo(obj,iTween.Hash("scale", scaleValue,"time",0.1f,"delay",0.05f,"easetype",iTween.EaseType.linear));
 	}
@@ -759,6 +759,7 @@ public class Menu : MonoBehaviour
 				}
 				this.Popupsound();
 				MenuPageActive = false;
+				Upgradeactive = false;
 				Dailypageactive = true;
 				TapPageActive = false;
 				BlackCanvasBG.enabled = true;
@@ -1069,8 +1070,7 @@ public class Menu : MonoBehaviour
 		GoogleIAB.purchaseProduct (OBMENOInApps.Instance.allSkus [8]);
 	}
 	/// <summary>
-	/// Works only from the menu page. It runs Menucount while MenuPageActive is still true, then
-	/// switches to the upgrade state.
+	/// Works only from the menu page. It switches to the upgrade state, then runs Menucount.
 	/// </summary>
 	public void Upgradein(){
 		if (MenuPageActive) {
@@ -1088,14 +1088,14 @@ public class Menu : MonoBehaviour
 			audioSource.clip = Upgradeaudio;
 			audioSource.Play();
 			audioSource.volume = 0.7f;
-			// A timed popup can open here with frommenu set. The lines below then clear
-			// MenuPageActive and set Upgradeactive and fromupgrade.
-			Menucount();
 			MenuPageActive = false;
 			BlackCanvasBG.enabled = true;
 			Upgradeactive = true;
 			Upgradepage.enabled = true;
 			fromupgrade = true;
+			// Runs once the upgrade state is set, so a timed popup opens over the upgrade page and
+			// returns to it.
+			Menucount();
 			this.Popupsound();
 			// The unlock-all-cars button slides in only while that purchase has not been made.
 			if(PlayerPrefs.GetString(GameEnum.Unlockallcars) == "false")

@@ -112,6 +112,11 @@ namespace UnityEngine
 		{
 			Engine.timers.Add(new Engine.Timer { due = Engine.clock + time, order = Engine.timerCount++, target = this, method = methodName });
 		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.timers.Exists(t => t.target == this && t.method == methodName);
+		}
 	}
 
 	/// <summary>

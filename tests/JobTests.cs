@@ -155,6 +155,14 @@ public class JobTests : GameTest
 		Assert.Equal(3, PlayerPrefs.GetInt(GameEnum.DailyBonus));
 		Assert.Equal(0, PlayerPrefs.GetInt("dayover"));
 		Press(menu.DailyChallengeout);
+
+		Press(menu.Upgradein);
+		Press(menu.DailyChallengein);
+		Assert.False(menu.Upgradeactive);
+		Press(menu.Storein);
+		Assert.False(menu.Storepageactive);
+		Press(menu.DailyChallengeout);
+		Assert.True(menu.Upgradeactive);
 	}
 
 	[Fact]
@@ -306,9 +314,14 @@ public class JobTests : GameTest
 		Assert.Contains("Ads: actions for MENU_page", Log);
 
 		ToLevel();
+		PlayerPrefs.SetInt(GameEnum.menucount, 5);
 		Type("Parking.crashretrylvl=true", "show Levelcomplete", "Levelcomplete.NextLvl");
 		Assert.Equal("Menu", Engine.SceneName);
+		Assert.True(menu.Storepageactive);
+		Assert.False(menu.Upgradeactive);
+		Press(menu.Storeout);
 		Assert.True(menu.Upgradeactive);
+		Assert.False(menu.MenuPageActive);
 		Assert.True(menu.Upgradepage.enabled);
 	}
 
@@ -335,6 +348,20 @@ public class JobTests : GameTest
 		Assert.Contains("Play Games: submit score 420 to LeaderboardID", Log);
 		Assert.Contains("Ads: actions for LEVELCOMPLETE_page", Log);
 		Assert.Equal(0.95f, Alpha(panel.Blackbg));
+
+		PlayerPrefs.SetInt(GameEnum.menucount, 12);
+		PlayerPrefs.SetInt(GameEnum.TotalCoins, 6000);
+		Type("Levelcomplete.GoToHome");
+		ToLevel();
+		Type("Parking.nextlvl=true", "Menu.currentlevel=3", "show Levelcomplete");
+		Assert.Contains("Play Games: unlock achievement AchievementIDs1", Log);
+		Assert.Equal(6500 + int.Parse(Levelcomplete.mee.TotalCoinlabel.text), PlayerPrefs.GetInt(GameEnum.TotalCoins));
+
+		Type("Levelcomplete.GoToHome");
+		ToLevel();
+		PlayGSHandler.Instance = null;
+		Type("Parking.nextlvl=true", "Menu.currentlevel=3", "show Levelcomplete");
+		Assert.Equal("2", Levelcomplete.mee.LevelLabel.text);
 	}
 
 	[Fact]
